@@ -80,9 +80,14 @@ namespace ObjCRuntime
 	{
 	}
 
-	public class WrapAttribute (string propertyName) : Attribute
+	public class WrapAttribute : Attribute
 	{
-		public string PropertyName { get; } = propertyName;
+		public WrapAttribute (string propertyName)
+		{
+			PropertyName = propertyName;
+		}
+
+		public string PropertyName { get; }
 	}
 
 	// Serves every interface of the binding definition by the selectors of its [Export]s.
