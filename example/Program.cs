@@ -19,14 +19,14 @@ intercom.Constructor (new NSCoder ());
 var callDelegate = new PrintingDelegate ();
 intercom.MLCCallDelegate = callDelegate;
 Runtime.Send (intercom.WeakMLCCallDelegate, "onAnswerAction");
-Runtime.Send (intercom.WeakMLCCallDelegate, "onHangUpAction:", 95);
+Runtime.Send (intercom.WeakMLCCallDelegate, "onHangUpAction:", (nint) 95);
 intercom.MLCCallDelegate = null;
 return 0;
 
 class PrintingDelegate : NSObject, LCCallDelegate
 {
 	public void OnAnswerAction () => Console.WriteLine ("answered");
-	public void OnHangUpAction (int callDuration) => Console.WriteLine ($"hung up after {callDuration} s");
+	public void OnHangUpAction (nint callDuration) => Console.WriteLine ($"hung up after {callDuration} s");
 	public void OnRejectCallAction () => Console.WriteLine ("rejected");
 	public void OnScreenshotSuccessfulAction (UIImage image) => Console.WriteLine ("screenshot");
 	public void OnUnlockAction () => Console.WriteLine ("unlocked");

@@ -77,7 +77,7 @@ namespace Shared.IOS.PelraVel
 		// @required -(void)onHangUpAction:(NSInteger)callDuration;
 		[Abstract]
 		[Export ("onHangUpAction:")]
-		void OnHangUpAction (int callDuration);
+		void OnHangUpAction (nint callDuration);
 
 		// @required -(void)onRejectCallAction;
 		[Abstract]

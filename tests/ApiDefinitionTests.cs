@@ -31,7 +31,7 @@ public class ApiDefinitionTests
 		Assert.Same (recorder, monitor.MLCCallDelegate);
 		var screenDelegate = intercom.WeakMLCCallDelegate;
 		Runtime.Send (screenDelegate, "onAnswerAction");
-		Runtime.Send (screenDelegate, "onHangUpAction:", 42);
+		Runtime.Send (screenDelegate, "onHangUpAction:", (nint) 42);
 		Runtime.Send (screenDelegate, "onRejectCallAction");
 		Runtime.Send (screenDelegate, "onScreenshotSuccessfulAction:", new UIImage ());
 		Runtime.Send (screenDelegate, "onUnlockAction");
@@ -45,7 +45,7 @@ public class ApiDefinitionTests
 	{
 		public string Actions;
 		public void OnAnswerAction () => Actions += "answer ";
-		public void OnHangUpAction (int callDuration) => Actions += callDuration + " ";
+		public void OnHangUpAction (nint callDuration) => Actions += callDuration + " ";
 		public void OnRejectCallAction () => Actions += "reject ";
 		public void OnScreenshotSuccessfulAction (UIImage image) => Actions += "screenshot ";
 		public void OnUnlockAction () => Actions += "unlock ";
